@@ -1,0 +1,9 @@
+namespace PmHelper
+{
+	public class ReservedHelper
+	{
+		public ReservedHelper()
+		{
+		}
+	}
+}
