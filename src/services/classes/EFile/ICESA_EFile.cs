@@ -760,7 +760,8 @@ namespace PmHelper
 								if(!success)
 									break;
 							}
-							success = WriteTotal(outputFile, totalInfo, out strErrorMessage);
+							if(success)
+								success = WriteTotal(outputFile, totalInfo, out strErrorMessage);
 							if(success)
 							{
 								success = WriteFinal(outputFile, finalInfo, out strErrorMessage);
@@ -1738,8 +1739,11 @@ namespace PmHelper
 								if(!success)
 									break;
 							}
-							success = WriteTotal(outputFile, totalInfo, out strErrorMessage);
-							outputFile.Write(strNewLine);
+							if(success)
+							{
+								success = WriteTotal(outputFile, totalInfo, out strErrorMessage);
+								outputFile.Write(strNewLine);
+							}
 							if(success)
 							{
 								success = WriteFinal(outputFile, finalInfo, out strErrorMessage);
