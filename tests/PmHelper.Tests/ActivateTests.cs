@@ -32,7 +32,7 @@ namespace PmHelper.Tests
 			Directory.Delete(m_strFolder, true);
 		}
 
-		private string CreateCompanyFile(string strName)
+		private void CreateCompanyFile(string strName)
 		{
 			string strPath = Path.Combine(m_strFolder, strName);
 			SqliteConnection cnn = new SqliteConnection("Data Source=" + strPath + ";Pooling=False");
@@ -41,7 +41,6 @@ namespace PmHelper.Tests
 			cmd.CommandText = "CREATE TABLE MyMaster (CompanyName TEXT, ExtraText2 TEXT); INSERT INTO MyMaster VALUES ('Acme', '');";
 			cmd.ExecuteNonQuery();
 			cnn.Close();
-			return strPath;
 		}
 
 		private string ExtraText2(string strName)
