@@ -45,6 +45,7 @@ namespace PmHelper.Tests
 			transmitter.strTransmitterName = "Acme Payroll";
 			ICESA_EFile.TotalRecord total = Record<ICESA_EFile.TotalRecord>();
 			total.strTotalNumberOfEmployees = arrEmployees.Length.ToString();
+			total.strStateQuarterlyUnemploymentInsuranceTotalWagesForEmployer = "25000000.01";
 
 			string strPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
 			StreamWriter sw = new StreamWriter(strPath, false);
@@ -82,6 +83,7 @@ namespace PmHelper.Tests
 			Assert.Equal("00000000100001", arrRecords[3].Substring(63, 14));
 			Assert.Equal("00000000250050", arrRecords[4].Substring(63, 14));
 			Assert.Equal("T0000002UTAX", arrRecords[5].Substring(0, 12));
+			Assert.Equal("00002500000001", arrRecords[5].Substring(26, 14));
 		}
 
 		[Fact]

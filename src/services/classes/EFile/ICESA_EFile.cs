@@ -447,7 +447,7 @@ namespace PmHelper
 				return GetInteger(GetInteger(strData), nFieldLength);
 			}
 
-			private static string GetInteger(int nData, int nFieldLength)
+			private static string GetInteger(long nData, int nFieldLength)
 			{
 				string strData = nData.ToString();
 				string strTextToWrite = "";
@@ -474,7 +474,7 @@ namespace PmHelper
 			private static string GetDouble(double nData, int nFieldLength)
 			{
 				nData *= 100;
-				int nData1 = (int)nData;
+				long nData1 = (long)nData;
 				if((nData - nData1) >= 0.50)
 				{
 					nData1++;
