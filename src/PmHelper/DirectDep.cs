@@ -92,11 +92,11 @@ namespace PmHelper
 		}
 		public void Initialize()
 		{
-			Step20_WriteFileHeader();
+			WriteFileHeader();
 		}
 		public void Finalize()
 		{
-			Step30_WriteFileControl();
+			WriteFileControl();
 			m_strmOut.Flush();
 			m_strmOut.Close();
 		}
@@ -108,30 +108,30 @@ namespace PmHelper
 			m_dTotalCredit_Batch = 0;
 			++m_nBatchNumbersCount;
 
-			Step10_WriteBatchHeader(batchHeaderInputs);
+			WriteBatchHeader(batchHeaderInputs);
 			for (int i=0; i<arrChecks.Count; i++)
 			{
 				// Entry detail
 				++m_nEntryDetailNumbersCount;
-				Step15_WriteEntryDetail((EntryDetailInputs)arrChecks[i], batchHeaderInputs.m_strOriginatingFinancialInstitution);
+				WriteEntryDetail((EntryDetailInputs)arrChecks[i], batchHeaderInputs.m_strOriginatingFinancialInstitution);
 				++m_nEntryDetailNumbersInBatch;
 				AddHash((EntryDetailInputs)arrChecks[i]);
 				AddTotals((EntryDetailInputs)arrChecks[i]);
 			}
 
-			// Step 35, total company credits
+			// Company offset entry, total company credits
 			if (batchHeaderInputs.m_bIncludeCompanyInfo)
 			{
 				EntryDetailInputs entryDetailInputsCompany = BatchHeader_EntryDetail(batchHeaderInputs);
 
 				++m_nEntryDetailNumbersCount;
-				Step15_WriteEntryDetail(entryDetailInputsCompany, batchHeaderInputs.m_strOriginatingFinancialInstitution);
+				WriteEntryDetail(entryDetailInputsCompany, batchHeaderInputs.m_strOriginatingFinancialInstitution);
 				++m_nEntryDetailNumbersInBatch;
 				AddHash(entryDetailInputsCompany);
 				AddTotals(entryDetailInputsCompany);
 			}
 			// EOB
-			Step40_WriteBatchControl(batchHeaderInputs);
+			WriteBatchControl(batchHeaderInputs);
 		}
 		private void AddHash(EntryDetailInputs entryDetailInputs)
 		{
@@ -165,7 +165,7 @@ namespace PmHelper
 		}
 		#endregion
 
-		private void Step20_WriteFileHeader()
+		private void WriteFileHeader()
 		{
 			++m_nLinesCount;
 
@@ -176,7 +176,7 @@ namespace PmHelper
 			}
 			m_strmOut.WriteLine();
 		}
-		private void Step10_WriteBatchHeader(BatchHeaderInputs batchHeaderInputs)
+		private void WriteBatchHeader(BatchHeaderInputs batchHeaderInputs)
 		{
 			++m_nLinesCount;
 
@@ -188,7 +188,7 @@ namespace PmHelper
 			}
 			m_strmOut.WriteLine();
 		}
-		private void Step15_WriteEntryDetail(EntryDetailInputs entryDetailInputs, string strCompanyRoutingNumber)
+		private void WriteEntryDetail(EntryDetailInputs entryDetailInputs, string strCompanyRoutingNumber)
 		{
 			++m_nLinesCount;
 
@@ -219,7 +219,7 @@ namespace PmHelper
 			entryDetailInputsCompany.m_strEmployeeName = batchHeaderInputs.m_strCompanyName;
 			return entryDetailInputsCompany;
 		}
-		private void Step40_WriteBatchControl(BatchHeaderInputs batchHeaderInputs)
+		private void WriteBatchControl(BatchHeaderInputs batchHeaderInputs)
 		{
 			++m_nLinesCount;
 
@@ -231,7 +231,7 @@ namespace PmHelper
 			}
 			m_strmOut.WriteLine();
 		}
-		private void Step30_WriteFileControl()
+		private void WriteFileControl()
 		{
 			++m_nLinesCount;
 
