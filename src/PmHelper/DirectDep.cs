@@ -43,7 +43,7 @@ namespace PmHelper
 			public string m_strEmployeeName;
 		}
 
-		private FileHeaderRecord m_tem;
+		private FileHeaderRecord m_fileHeaderRecord;
 		private StreamWriter m_strmOut = null;
 		private int m_nBatchNumbersCount = 0;
 		private int m_nEntryDetailNumbersInBatch = 0;
@@ -87,7 +87,7 @@ namespace PmHelper
 
 			if (bOk)
 			{
-				m_tem = new FileHeaderRecord(fileHeaderInputs);
+				m_fileHeaderRecord = new FileHeaderRecord(fileHeaderInputs);
 			}
 		}
 		public void Initialize()
@@ -122,7 +122,7 @@ namespace PmHelper
 			// Company offset entry, total company credits
 			if (batchHeaderInputs.m_bIncludeCompanyInfo)
 			{
-				EntryDetailInputs entryDetailInputsCompany = BatchHeader_EntryDetail(batchHeaderInputs);
+				EntryDetailInputs entryDetailInputsCompany = CompanyOffsetEntryDetail(batchHeaderInputs);
 
 				++m_nEntryDetailNumbersCount;
 				WriteEntryDetail(entryDetailInputsCompany, batchHeaderInputs.m_strOriginatingFinancialInstitution);
@@ -169,10 +169,10 @@ namespace PmHelper
 		{
 			++m_nLinesCount;
 
-			for (int i = 0; i < m_tem.fields.Length; i++)
+			for (int i = 0; i < m_fileHeaderRecord.fields.Length; i++)
 			{
-				FieldFormatter.FormatField(m_tem.fields[i]);
-				m_strmOut.Write(m_tem.fields[i].Value());
+				FieldFormatter.FormatField(m_fileHeaderRecord.fields[i]);
+				m_strmOut.Write(m_fileHeaderRecord.fields[i].Value());
 			}
 			m_strmOut.WriteLine();
 		}
@@ -200,7 +200,7 @@ namespace PmHelper
 			}
 			m_strmOut.WriteLine();
 		}
-		private EntryDetailInputs BatchHeader_EntryDetail(BatchHeaderInputs batchHeaderInputs)
+		private EntryDetailInputs CompanyOffsetEntryDetail(BatchHeaderInputs batchHeaderInputs)
 		{
 			EntryDetailInputs entryDetailInputsCompany;
 			entryDetailInputsCompany.m_bIsSaving = batchHeaderInputs.m_bIsCompanyBankAccountTypeSaving;
@@ -252,9 +252,9 @@ namespace PmHelper
 				m_strmOut.Write(fc.fields[i].Value());
 			}
 			m_strmOut.WriteLine();
-			WriteBlockingFactor04(fc.PaddingCount);
+			WriteBlockingFactorPadding(fc.PaddingCount);
 		}
-		private void WriteBlockingFactor04(int nNeededLines)
+		private void WriteBlockingFactorPadding(int nNeededLines)
 		{
 			int nCharactersPerLine = 94;
 			string s = "9";
@@ -462,7 +462,7 @@ namespace PmHelper
 			internal const string CompanyDiscretionary = "";
 			internal const string StandardEntryClass = "PPD";
 			internal const string ReservedField = "";
-			internal const string DefaultOrdinal = "1";
+			internal const string OriginatorStatusCode = "1";
 			#endregion
 			private FileField m_ffRecordType5;
 			internal FileField serviceClassField;
@@ -490,7 +490,7 @@ namespace PmHelper
 				m_ffCompanyDescriptiveDate = new FileField( 6, FileField.FieldKind.Other, "");
 				m_ffEffectiveEntryDate = new FileField( 6, FileField.FieldKind.Other, "");
 				m_ffSettlementDate = new FileField( 3, FileField.FieldKind.Other, ReservedField);
-				m_ffOriginatorStatusCode = new FileField( 1, FileField.FieldKind.Other, DefaultOrdinal);
+				m_ffOriginatorStatusCode = new FileField( 1, FileField.FieldKind.Other, OriginatorStatusCode);
 				m_ffOriginatingFIID = new FileField( 8, FileField.FieldKind.Other, "");
 				m_ffBatchNumber = new FileField( 7, FileField.FieldKind.Numeric, "");
 				fields = null;
