@@ -257,12 +257,11 @@ namespace PmHelper
 		private void WriteBlockingFactorPadding(int nNeededLines)
 		{
 			int nCharactersPerLine = 94;
-			string s = "9";
-			for (int ili = 0; ili < nNeededLines; ili++)
+			for (int nLine = 0; nLine < nNeededLines; nLine++)
 			{
-				for (int fi = 0; fi < nCharactersPerLine; fi++)
+				for (int nCharacter = 0; nCharacter < nCharactersPerLine; nCharacter++)
 				{
-					m_strmOut.Write(s);
+					m_strmOut.Write("9");
 				}
 				m_strmOut.WriteLine();
 			}
@@ -415,7 +414,6 @@ namespace PmHelper
 				m_ffImmediateDestinationName = new FileField(23, FileField.FieldKind.Other, "");
 				m_ffImmediateOriginName = new FileField(23, FileField.FieldKind.Other, "");
 				m_ffReferenceCode = new FileField( 8, FileField.FieldKind.Other, ReservedField);
-				fields = null;
 				FileField[] arrFields = 
 					{
 						m_ffRecordTypeCode,
@@ -493,7 +491,6 @@ namespace PmHelper
 				m_ffOriginatorStatusCode = new FileField( 1, FileField.FieldKind.Other, OriginatorStatusCode);
 				m_ffOriginatingFIID = new FileField( 8, FileField.FieldKind.Other, "");
 				m_ffBatchNumber = new FileField( 7, FileField.FieldKind.Numeric, "");
-				fields = null;
 				FileField[] arrFields = 
 					{
 						m_ffRecordType5,
@@ -577,7 +574,6 @@ namespace PmHelper
 				m_ffDiscretionaryData = new FileField( 2, FileField.FieldKind.Other, ReservedField);
 				m_ffAddendaRecordIndicator = new FileField( 1, FileField.FieldKind.Other, AddendaIndicator);
 				m_ffTraceNumber = new FileField(15, FileField.FieldKind.Other, "");
-				fields = null;
 				FileField[] arrFields = 
 					{
 						m_ffRecordType6,
@@ -678,11 +674,11 @@ namespace PmHelper
 				else if (nLenA < nTargetLength)
 				{
 					string strAdd = new string('0', nTargetLength-nLenA);
-					strRet = strAdd + strAny.ToString();
+					strRet = strAdd + strAny;
 				}
 				else
 				{
-					strRet = strAny.ToString();
+					strRet = strAny;
 				}
 				return strRet;
 			}
@@ -724,7 +720,6 @@ namespace PmHelper
 				m_ffReserved = new FileField( 6, FileField.FieldKind.Other, ReservedSpace);
 				m_ffOriginatingFIID = new FileField( 8, FileField.FieldKind.Other, "");
 				m_ffBatchNumber = new FileField( 7, FileField.FieldKind.Numeric, ReservedField);
-				fields = null;
 				FileField[] arrFields = 
 					{
 						m_ffRecordType8,
@@ -799,7 +794,6 @@ namespace PmHelper
 				m_ffReserved = new FileField(39, FileField.FieldKind.Other, ReservedField);
 				m_nBlocksInFile_Teoria = 0;
 				PaddingCount = 0;
-				fields = null;
 				FileField[] arrFields = 
 					{
 						m_ffRecordType9,
