@@ -182,8 +182,8 @@ namespace PmHelper
 			/// Internal nID
 			private int nID;
 			///<summary>
-			/// internal FieldType
-			private FieldKind FieldType;
+			/// internal fieldKind
+			private FieldKind fieldKind;
 			///<summary>
 			/// Internal nLength
 			private int nLength;
@@ -196,16 +196,16 @@ namespace PmHelper
 
 			///<summary>
 			/// Field structure
-			internal FieldDefinition(int nId, FieldKind FieldType, int nLength, bool bIsMandatory, bool bIsSummable)
+			internal FieldDefinition(int nId, FieldKind fieldKind, int nLength, bool bIsMandatory, bool bIsSummable)
 			{
 				this.nID = nId;
-				this.FieldType = FieldType;
+				this.fieldKind = fieldKind;
 				this.nLength = nLength;
 				this.bIsMandatory = bIsMandatory;
 				this.bIsSummable = bIsSummable;
 			}
 
-			internal int Id2
+			internal int Id
 			{
 				get
 				{
@@ -213,11 +213,11 @@ namespace PmHelper
 				}
 			}
 
-			internal FieldKind fieldType
+			internal FieldKind Kind
 			{
 				get
 				{
-					return this.FieldType;
+					return this.fieldKind;
 				}
 			}
 
@@ -262,7 +262,7 @@ namespace PmHelper
 					int nPos = -1;
 					for(int cont=0; cont <allFields.Length; cont++)
 					{
-						if(nId == allFields[cont].Id2)
+						if(nId == allFields[cont].Id)
 						{
 							nPos = cont;
 							break;
@@ -285,13 +285,13 @@ namespace PmHelper
 				allFields = new FieldDefinition[Fields.Length];
 				for(int cont=0; cont < Fields.Length; cont++)
 				{
-					allFields[cont] = new FieldDefinition(Fields[cont].Id2, Fields[cont].fieldType, 
+					allFields[cont] = new FieldDefinition(Fields[cont].Id, Fields[cont].Kind, 
 										    Fields[cont].Length, Fields[cont].IsMandatory, 
 										    Fields[cont].IsSummable);
 				}				 				
 			}
 
-			internal int nId
+			internal int Id
 			{
 				get
 				{
@@ -332,7 +332,7 @@ namespace PmHelper
 					int nPos = -1;
 					for(int cont=0; cont <allRecords.Length; cont++)
 					{
-						if(nId == allRecords[cont].nId)
+						if(nId == allRecords[cont].Id)
 						{
 							nPos = cont;
 							break;
@@ -354,7 +354,7 @@ namespace PmHelper
 				allRecords = new RecordDefinition[Records.Length];
 				for(int cont=0; cont < Records.Length; cont++)
 				{
-					allRecords[cont] = new RecordDefinition(Records[cont].nId, Records[cont].RecordLength, 								   
+					allRecords[cont] = new RecordDefinition(Records[cont].Id, Records[cont].RecordLength, 								   
 								   Records[cont].Fields);
 				}				 				
 			}
@@ -386,7 +386,7 @@ namespace PmHelper
 				RecordDefinition record = null;
 				for (int i=0; i < Records.Length; i++)
 				{
-					if( Records[i].nId == cont)
+					if( Records[i].Id == cont)
 					{
 						record = Records[i];
 					}
@@ -399,7 +399,7 @@ namespace PmHelper
 				FieldDefinition field = null;
 				for (int i=0; i < Fields.Length; i++)
 				{
-					if( Fields[i].Id2 == cont)
+					if( Fields[i].Id == cont)
 					{
 						field = Fields[i];
 					}
@@ -410,7 +410,7 @@ namespace PmHelper
 			internal static void WriteField(StreamWriter Output, FieldDefinition field, string strData)
 			{
 				string strDataToWrite = "";				
-				switch(field.fieldType)
+				switch(field.Kind)
 				{
 					case FieldKind.Text:
 						strDataToWrite = GetText(strData, field.Length);
