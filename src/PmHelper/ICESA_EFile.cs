@@ -615,9 +615,9 @@ namespace PmHelper
 
 			private static int dEmloyeeRECORD_IDENTIFIER;
 			private static int dEmloyeePRIVACY_SOCIAL_SECURITY_NUMBER;
+			private static int dEmloyeePRIVACY_LAST_NAME;
 			private static int dEmloyeePRIVACY_FIRST_NAME;
 			private static int dEmloyeePRIVACY_MIDDLE_NAME;
-			private static int dEmloyeePRIVACY_LAST_NAME;
 			private static int dEmloyeeSTATE_SPECIFIC_USE;
 			private static int dEmloyeeOWNER_ID;
 			private static int dEmloyeeTAX_COUNTY_CODE;
@@ -908,9 +908,9 @@ namespace PmHelper
 				{
 					WriteField(Output, EmployeeFields[dEmloyeeRECORD_IDENTIFIER], "S");
 					WriteField(Output, EmployeeFields[dEmloyeePRIVACY_SOCIAL_SECURITY_NUMBER], employeeNFO.strSocialSecurityNumber);
-					WriteField(Output, EmployeeFields[dEmloyeePRIVACY_FIRST_NAME], employeeNFO.strEmployeeLastName);
-					WriteField(Output, EmployeeFields[dEmloyeePRIVACY_MIDDLE_NAME], employeeNFO.strEmployeeFirstName);
-					WriteField(Output, EmployeeFields[dEmloyeePRIVACY_LAST_NAME], employeeNFO.strEmployeeMiddleInitial);					
+					WriteField(Output, EmployeeFields[dEmloyeePRIVACY_LAST_NAME], employeeNFO.strEmployeeLastName);
+					WriteField(Output, EmployeeFields[dEmloyeePRIVACY_FIRST_NAME], employeeNFO.strEmployeeFirstName);
+					WriteField(Output, EmployeeFields[dEmloyeePRIVACY_MIDDLE_NAME], employeeNFO.strEmployeeMiddleInitial);					
 					WriteField(Output, EmployeeFields[dEmloyeeSTATE_SPECIFIC_USE], employeeNFO.strStateCode);
 					WriteField(Output, EmployeeFields[dEmloyeeOWNER_ID], "");
 					WriteField(Output, EmployeeFields[dEmloyeeTAX_COUNTY_CODE], "");
@@ -1268,9 +1268,9 @@ namespace PmHelper
 				cont = 0;
 				dEmloyeeRECORD_IDENTIFIER = cont ++;
 				dEmloyeePRIVACY_SOCIAL_SECURITY_NUMBER = cont ++;
+				dEmloyeePRIVACY_LAST_NAME = cont ++;
 				dEmloyeePRIVACY_FIRST_NAME = cont ++;
 				dEmloyeePRIVACY_MIDDLE_NAME = cont ++;
-				dEmloyeePRIVACY_LAST_NAME = cont ++;
 				dEmloyeeSTATE_SPECIFIC_USE = cont ++;
 				dEmloyeeOWNER_ID = cont ++;
 				dEmloyeeTAX_COUNTY_CODE = cont ++;
@@ -1310,9 +1310,9 @@ namespace PmHelper
 					//						Field index,		Field Type,		Field Length,							//Mandatory	//Summable
 					new FieldDefinition(dEmloyeeRECORD_IDENTIFIER,					FieldKind.Text,			1,										true,		false),
 					new FieldDefinition(dEmloyeePRIVACY_SOCIAL_SECURITY_NUMBER,		FieldKind.Text,			9,										true,		false),
-					new FieldDefinition(dEmloyeePRIVACY_FIRST_NAME,					FieldKind.Text,			20,										true,		false),
-					new FieldDefinition(dEmloyeePRIVACY_MIDDLE_NAME,					FieldKind.Text,			12,										true,		false),
-					new FieldDefinition(dEmloyeePRIVACY_LAST_NAME,					FieldKind.Text,			1,										false,		false),
+					new FieldDefinition(dEmloyeePRIVACY_LAST_NAME,					FieldKind.Text,			20,										true,		false),
+					new FieldDefinition(dEmloyeePRIVACY_FIRST_NAME,					FieldKind.Text,			12,										true,		false),
+					new FieldDefinition(dEmloyeePRIVACY_MIDDLE_NAME,					FieldKind.Text,			1,										false,		false),
 					new FieldDefinition(dEmloyeeSTATE_SPECIFIC_USE,					FieldKind.Text,			2,										true,		false),
 					new FieldDefinition(dEmloyeeOWNER_ID,								FieldKind.Text,			4,										false,		false),
 					new FieldDefinition(dEmloyeeTAX_COUNTY_CODE,						FieldKind.Double,		14,										false,		false),
