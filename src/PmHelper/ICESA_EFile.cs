@@ -279,7 +279,6 @@ namespace PmHelper
 
 			internal RecordDefinition(int nId, int nLength, FieldDefinition[] Fields)
 			{
-				allFields = null;
 				nID = nId;
 				this.nLength = nLength;
 				allFields = new FieldDefinition[Fields.Length];
@@ -349,7 +348,6 @@ namespace PmHelper
 
 			internal FileDefinition(string strRecordSeparator, RecordDefinition[] Records)
 			{
-				allRecords = null;
 				this.strRecordSeparator = strRecordSeparator;
 				allRecords = new RecordDefinition[Records.Length];
 				for(int cont=0; cont < Records.Length; cont++)
@@ -467,19 +465,18 @@ namespace PmHelper
 
 			private static string GetDouble(string strData, int nFieldLength)
 			{
-				double nData = GetDouble(strData);
-				return GetDouble(nData, nFieldLength);
+				return GetDouble(GetDouble(strData), nFieldLength);
 			}
 
-			private static string GetDouble(double nData, int nFieldLength)
+			private static string GetDouble(double dData, int nFieldLength)
 			{
-				nData *= 100;
-				long nData1 = (long)nData;
-				if((nData - nData1) >= 0.50)
+				dData *= 100;
+				long n64Cents = (long)dData;
+				if((dData - n64Cents) >= 0.50)
 				{
-					nData1++;
+					n64Cents++;
 				}
-				return GetInteger(nData1, nFieldLength);
+				return GetInteger(n64Cents, nFieldLength);
 			}
 
 			private static int GetInteger(string strNumber)
@@ -501,19 +498,19 @@ namespace PmHelper
 
 			private static double GetDouble(string strNumber)
 			{
-				double nNumber = 0;
+				double dNumber = 0;
 				if( "" != strNumber)
 				{
 					try
 					{
-						nNumber = System.Convert.ToDouble(strNumber);
+						dNumber = System.Convert.ToDouble(strNumber);
 					}
 					catch(Exception)
 					{
-						nNumber = 0;
+						dNumber = 0;
 					}
 				}
-				return nNumber;
+				return dNumber;
 			}
 		}
 
@@ -1040,14 +1037,12 @@ namespace PmHelper
 				bool success = true;
 				try
 				{
-					RecordDefinition record = null;
-					record = FindRecord(nRecordId, ReportRecords);
+					RecordDefinition record = FindRecord(nRecordId, ReportRecords);
 					if(record != null)
 					{
 						for(int cont=0; cont < arrFields.Length; cont++)
 						{
-							FieldDefinition field = null;
-							field = FindField(arrFields[cont].Id, record.Fields);
+							FieldDefinition field = FindField(arrFields[cont].Id, record.Fields);
 							if(field != null)
 							{
 								WriteField(outputFile, field, arrFields[cont].Value);
@@ -1708,10 +1703,7 @@ namespace PmHelper
 
 			public bool Run(out string strErrorMessage)
 			{
-				string strNewLine = "";
-				char c13 = '\r';
-				char c10 = '\n';
-				strNewLine =  string.Format("{0}{1}", c13, c10);
+				string strNewLine = "\r\n";
 
 				bool success = true;
 				strErrorMessage = "";
