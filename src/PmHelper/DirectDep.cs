@@ -299,7 +299,7 @@ namespace PmHelper
 						dAmount = 0;
 					}
 					dAmount = Math.Abs(dAmount);
-					string strCents = string.Format("{0:F2}", dAmount).Replace(".", "");
+					string strCents = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F2}", dAmount).Replace(".", "");
 					field.SetValue(KeepLeadingDigits(strCents, field.FullLength()));
 					return;
 				}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using PmHelper;
@@ -97,6 +98,28 @@ namespace PmHelper.Tests
 			Assert.Equal("220", arrLines[1].Substring(1, 3));
 			Assert.Equal("8220000002" + "0003200003" + "000000000000000000146750", arrLines[4].Substring(0, 44));
 			Assert.Equal("9000001000001" + "00000002" + "0003200003" + "000000000000000000146750", arrLines[5].Substring(0, 55));
+		}
+
+		[Fact]
+		public void AmountsHaveNoSeparatorUnderACommaDecimalCulture()
+		{
+			CultureInfo culture = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+			culture.NumberFormat.NumberDecimalSeparator = ",";
+			culture.NumberFormat.NumberGroupSeparator = ".";
+			CultureInfo cultureBefore = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = culture;
+			string[] arrLines;
+			try
+			{
+				arrLines = WriteFile(true, TwoChecks());
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = cultureBefore;
+			}
+
+			Assert.Equal("0000081240", arrLines[2].Substring(29, 10));
+			Assert.Equal("000000146750000000146750", arrLines[5].Substring(20, 24));
 		}
 
 		[Fact]
