@@ -490,7 +490,7 @@ namespace PmHelper
 					}
 					catch(Exception)
 					{
-							nNumber = 0;
+						throw;
 					}
 				}
 				return nNumber;
@@ -507,7 +507,7 @@ namespace PmHelper
 					}
 					catch(Exception)
 					{
-						dNumber = 0;
+						throw;
 					}
 				}
 				return dNumber;

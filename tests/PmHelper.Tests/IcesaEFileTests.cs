@@ -38,13 +38,13 @@ namespace PmHelper.Tests
 				};
 		}
 
-		private static bool RunReport(bool bTexas, ICESA_EFile.EmployeeRecord[] arrEmployees, out string strFile, out string strErrorMessage)
+		private static bool RunReport(bool bTexas, ICESA_EFile.EmployeeRecord[] arrEmployees, out string strFile, out string strErrorMessage, string strTotalNumberOfEmployees = null)
 		{
 			ICESA_EFile.TransmitterRecord transmitter = Record<ICESA_EFile.TransmitterRecord>();
 			transmitter.strYear = "2026";
 			transmitter.strTransmitterName = "Acme Payroll";
 			ICESA_EFile.TotalRecord total = Record<ICESA_EFile.TotalRecord>();
-			total.strTotalNumberOfEmployees = arrEmployees.Length.ToString();
+			total.strTotalNumberOfEmployees = strTotalNumberOfEmployees ?? arrEmployees.Length.ToString();
 			total.strStateQuarterlyUnemploymentInsuranceTotalWagesForEmployer = "25000000.01";
 
 			string strPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
@@ -115,6 +115,19 @@ namespace PmHelper.Tests
 			Assert.False(RunReport(bTexas, arrEmployees, out strFile, out strErrorMessage));
 			Assert.StartsWith("Error executing operation 4", strErrorMessage);
 			Assert.DoesNotContain("T0000002UTAX", strFile);
+		}
+
+		[Theory]
+		[InlineData(false, "$2,500.50", "2", "Error executing operation 4")]
+		[InlineData(true, "2500.50", "2.5", "Error executing operation 5")]
+		public void UnreadableAmountOrCountFailsTheRun(bool bTexas, string strTotalWages, string strTotalNumberOfEmployees, string strExpectedError)
+		{
+			ICESA_EFile.EmployeeRecord[] arrEmployees = TwoEmployees();
+			arrEmployees[1].strStateQuarterlyUnemploymentInsuranceTotalWages = strTotalWages;
+
+			string strFile, strErrorMessage;
+			Assert.False(RunReport(bTexas, arrEmployees, out strFile, out strErrorMessage, strTotalNumberOfEmployees));
+			Assert.StartsWith(strExpectedError, strErrorMessage);
 		}
 	}
 }
